@@ -27,7 +27,7 @@ namespace mon2xlsx
             if (start < 0)
                 return bRetVal;
 
-            string s = ParamString.Substring(start + ParamName.Length + 2);
+            string s = ParamString.Substring(start + ParamName.Length + 7);
 
             start = s.ToUpper().IndexOf(String.Format(":PARAM:{0}=", ParamName));
 
